@@ -28,7 +28,7 @@ namespace QUIT
 
         private string strKey = "CHANGEME";//加密/解密字串
         private DESEncryptLib des = new DESEncryptLib();
-        private string strPath = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf("\\")) + "\\Data\\";//路徑
+        private string strPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data") + Path.DirectorySeparatorChar;//路徑
 
         private string strLink1 = "";//連結1
         private string strLink2 = "";//連結2
@@ -396,7 +396,7 @@ namespace QUIT
 
             //如果從Server端Get到資料：Show
             //亦即找到有新訊息
-            if (strMessage != "")
+            if (!string.IsNullOrEmpty(strMessage))
             {
                 Character.Show(null);
                 隱藏ToolStripMenuItem.Text = "隱藏";
