@@ -1,12 +1,13 @@
 #!/usr/bin/env python3
 """Stand-in for QUIT's news server, the address in src/QUIT/Data/ConfigURL.txt, which can't be had here.
 
-Listens on 127.0.0.1 at the port given (default 8765, as ConfigURL.txt names), asks for frmMain's Basic
-credentials with a 401 challenge and refuses wrong ones, and answers GET ...?MemId=ID with the newest
-message stored for ID, or an empty body when there is none. Messages are lines "ID<TAB>message" in a
-UTF-8 text file (default: news-messages.txt in the current folder), read anew at each request.
+Listens on 127.0.0.1 at the port given (default 8765, as ConfigURL.txt names), asks for the Basic
+credentials given (default student:12345, as Data/ConfigCredential.txt holds) with a 401 challenge and
+refuses wrong ones, and answers GET ...?MemId=ID with the newest message stored for ID, or an empty
+body when there is none. Messages are lines "ID<TAB>message" in a UTF-8 text file (default:
+news-messages.txt in the current folder), read anew at each request.
 
-    python3 stubs/newsserver.py [port] [messages file]
+    python3 stubs/newsserver.py [port] [messages file] [user:password]
 """
 import base64
 import sys
@@ -15,7 +16,7 @@ from urllib.parse import parse_qs, urlparse
 
 PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8765
 MESSAGES = sys.argv[2] if len(sys.argv) > 2 else "news-messages.txt"
-CREDENTIALS = "Basic " + base64.b64encode(b"student:12345").decode()
+CREDENTIALS = "Basic " + base64.b64encode((sys.argv[3] if len(sys.argv) > 3 else "student:12345").encode()).decode()
 
 
 def newest_message(member):

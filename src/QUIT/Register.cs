@@ -9,7 +9,7 @@ namespace QUIT
     /// </summary>
     public partial class Register : Form
     {
-        private string strKey = "CHANGEME";//加密/解密字串，與frmMain相同
+        private string strKey = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "ConfigKey.txt"), System.Text.Encoding.UTF8)[0];//加密/解密字串(Data\ConfigKey.txt)，與frmMain相同
         private DESEncryptLib des = new DESEncryptLib();
         private string strPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data") + Path.DirectorySeparatorChar;//路徑
 

@@ -26,7 +26,7 @@ namespace QUIT
 
         #region User Variables
 
-        private string strKey = "CHANGEME";//加密/解密字串
+        private string strKey = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "ConfigKey.txt"), System.Text.Encoding.UTF8)[0];//加密/解密字串(Data\ConfigKey.txt)
         private DESEncryptLib des = new DESEncryptLib();
         private string strPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data") + Path.DirectorySeparatorChar;//路徑
 
@@ -374,7 +374,8 @@ namespace QUIT
                 // NetWork Credential
                 //
                 CredentialCache credentialCache = new CredentialCache();
-                credentialCache.Add(new Uri(this.url), "Basic", new NetworkCredential("student", "12345", ""));
+                string[] strCredential = File.ReadAllLines(strPath + "ConfigCredential.txt", System.Text.Encoding.UTF8);//連線帳號與密碼
+                credentialCache.Add(new Uri(this.url), "Basic", new NetworkCredential(strCredential[0], strCredential[1], ""));
 
                 WebRequest webRequest = WebRequest.Create(this.url);//新訊息
                 NetworkCredential networkCrendential = credentialCache.GetCredential(new Uri(this.url), "Basic");
@@ -660,7 +661,7 @@ namespace QUIT
             WeltaTiaRand rnd = new WeltaTiaRand();            
             rnd.Next(intMax);//利用亂數產生器
             string strRndums = rnd.List(1);
-            return int.Parse(strRndums.Split(',')[0]);
+            return int.Parse(strRndums.Split(',')[0]) % intMax;//intMax為1時WeltaTiaRand仍排列0~9
         }
 
         private void 連結ToolStripMenuItem_Click(object sender, EventArgs e)

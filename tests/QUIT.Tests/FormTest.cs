@@ -34,6 +34,8 @@ namespace QUIT.Tests
             Write("ConfigTimeInterval.txt", "5");
             Write("ConfigTimeNews.txt", "7200");
             Write("ConfigURL.txt", "http://127.0.0.1:1/news");
+            Write("ConfigKey.txt", "CHANGEME");
+            Write("ConfigCredential.txt", "student\n12345");
             Register("tester");
             Console.SetOut(stdout);
             stderr = new FileStream(stderrFile, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);

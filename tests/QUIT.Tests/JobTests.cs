@@ -16,10 +16,12 @@ namespace QUIT.Tests
         public void FirstStartRegistersTheMemberThatTheNewsAddressCarries()
         {
             Write("ConfigUser.txt", "");
+            Write("ConfigKey.txt", "K3y0fTh1s");
             OnDialog(d => { d.Controls["txtMemId"].Text = "alice"; d.Controls["txtPassword"].Text = "secret"; ((IButtonControl)d.AcceptButton).PerformClick(); });
             Start();
             Assert.Equal("http://127.0.0.1:1/news?MemId=alice", Field<string>("url"));
             Assert.DoesNotContain("alice", File.ReadAllText(Path.Combine(Data, "ConfigUser.txt")));
+            Assert.Equal("secret", new DESEncryptLib().DesDecrypt(File.ReadAllLines(Path.Combine(Data, "ConfigUser.txt"))[1], "K3y0fTh1s"));//金鑰取自ConfigKey.txt
             Assert.Contains("Genie Show", Said);
 
             //登入：存下的會員用於下次啟動
@@ -56,9 +58,19 @@ namespace QUIT.Tests
         [Fact]
         public void StartShowsTheCharacterSpeakingALineOfNews()
         {
+            string[] news = File.ReadAllLines(Path.Combine(Data, "News.txt"));
             Start();
             Assert.Contains("Genie Show", Said);
-            Assert.Contains(File.ReadAllLines(Path.Combine(Data, "News.txt")), line => Said.Contains("Genie Speak: " + line + Environment.NewLine));
+            Assert.Contains(news, line => Said.Contains("Genie Speak: " + line + Environment.NewLine));
+
+            //只有一行的News.txt：每次啟動都說那一行
+            File.WriteAllLines(Path.Combine(Data, "News.txt"), news.Take(1));
+            try
+            {
+                for (int i = 0; i < 5; i++) { form.Dispose(); Start(); }
+            }
+            finally { File.WriteAllLines(Path.Combine(Data, "News.txt"), news); }
+            Assert.Contains("Genie Speak: " + news[0] + Environment.NewLine, Said);
         }
 
         [Fact]
@@ -210,7 +222,8 @@ namespace QUIT.Tests
             File.WriteAllText(messages, "tester\tHello tester\nsomeone\tNot yours\n");
             Write("ConfigURL.txt", "http://127.0.0.1:18765/news");
             Write("ConfigTimeNews.txt", "1");
-            ProcessStartInfo info = new ProcessStartInfo("python3", "newsserver.py 18765 \"" + messages + "\"") { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
+            Write("ConfigCredential.txt", "reader\nn3ws");
+            ProcessStartInfo info = new ProcessStartInfo("python3", "newsserver.py 18765 \"" + messages + "\" reader:n3ws") { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
             using (Process server = Process.Start(info))
             {
                 try
