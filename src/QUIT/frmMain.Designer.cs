@@ -137,7 +137,7 @@ namespace QUIT
             this.刷牙或洗臉ToolStripMenuItem.Name = "刷牙或洗臉ToolStripMenuItem";
             this.刷牙或洗臉ToolStripMenuItem.Size = new System.Drawing.Size(141, 22);
             this.刷牙或洗臉ToolStripMenuItem.Text = "刷牙或洗臉";
-            this.刷牙或洗臉ToolStripMenuItem.Click += new System.EventHandler(this.結束ToolStripMenuItem_Click);
+            this.刷牙或洗臉ToolStripMenuItem.Click += new System.EventHandler(this.刷牙或洗臉ToolStripMenuItem_Click);
             // 
             // 咳肺ToolStripMenuItem
             // 

@@ -271,7 +271,7 @@ namespace QUIT
             SetAllTimer(true);
         }
 
-        private void 結束ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 刷牙或洗臉ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SetAllTimer(false);
             Character.StopAll(null);
