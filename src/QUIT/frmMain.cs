@@ -378,8 +378,8 @@ namespace QUIT
                 credentialCache.Add(new Uri(this.url), "Basic", new NetworkCredential(strCredential[0], strCredential[1], ""));
 
                 WebRequest webRequest = WebRequest.Create(this.url);//新訊息
-                NetworkCredential networkCrendential = credentialCache.GetCredential(new Uri(this.url), "Basic");
-                webRequest.Credentials = networkCrendential;
+                NetworkCredential networkCredential = credentialCache.GetCredential(new Uri(this.url), "Basic");
+                webRequest.Credentials = networkCredential;
                 
                 WebResponse response = webRequest.GetResponse();
 				StreamReader streamReader = new StreamReader(response.GetResponseStream());
