@@ -204,7 +204,7 @@ namespace QUIT
             SetForegroundWindow(new HandleRef(this, this.Handle));
             if (e.button == 2)
             {
-                mnuMain.Show(new System.Drawing.Point((int)e.x, (int)e.y));
+                mnuMain.Show(new System.Drawing.Point(e.x, e.y));
             }
             else
             {
