@@ -42,21 +42,21 @@ namespace QUIT
 		}
 		public string List()
 		{
-			string aa = "";
+			string list = "";
 			for(int i=0;i<arr.Length-1;i++)
 			{
-				aa += arr[i] + ",";
+				list += arr[i] + ",";
 			}
-			return aa + arr[arr.Length-1];
+			return list + arr[arr.Length-1];
 		}
 		public string List(int iCount)
 		{
-			string aa = "";
+			string list = "";
 			for(int i=0;i<arr.Length-1;i++)
 			{
-				aa += arr[i].ToString().PadLeft(iCount,'0') + ",";
+				list += arr[i].ToString().PadLeft(iCount,'0') + ",";
 			}
-			return aa + arr[arr.Length-1].ToString().PadLeft(iCount,'0');
+			return list + arr[arr.Length-1].ToString().PadLeft(iCount,'0');
 		}
 		public void Next()
 		{
