@@ -660,8 +660,7 @@ namespace QUIT
             //亂數：Get Random Integer between 0 and intMax.
             WeltaTiaRand rnd = new WeltaTiaRand();            
             rnd.Next(intMax);//利用亂數產生器
-            string strRndums = rnd.List(1);
-            return int.Parse(strRndums.Split(',')[0]) % intMax;//intMax為1時WeltaTiaRand仍排列0~9
+            return int.Parse(rnd.List(1).Split(',')[0]) % intMax;//intMax為1時WeltaTiaRand仍排列0~9
         }
 
         private void 連結ToolStripMenuItem_Click(object sender, EventArgs e)
